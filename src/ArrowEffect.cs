@@ -1,0 +1,14 @@
+using UnityEngine;
+
+public class ArrowEffect : MonoBehaviour {
+	// Use this for initialization
+	void Start () {
+		// Ping-pong between current scale and 0.98 gives a slow pulse; only x is targeted.
+		iTween.ScaleTo (gameObject, iTween.Hash ("x",0.98, "loopType", iTween.LoopType.pingPong, "speed", 0.1f, "easeType", iTween.EaseType.linear));
+	}
+	
+	// Update is called once per frame
+	void Update () {
+	
+	}
+}

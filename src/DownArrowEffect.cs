@@ -1,0 +1,12 @@
+using UnityEngine;
+
+public class DownArrowEffect : MonoBehaviour {
+	// Use this for initialization
+	void Start () {
+
+		// Ping-pong between the start position and 0.2 units lower, with z forced to 0, makes the
+		// arrow bob.
+		iTween.MoveTo(gameObject,iTween.Hash("position",new Vector3(gameObject.transform.position.x,gameObject.transform.position.y-0.2f,0),"easeType",iTween.EaseType.easeOutSine,
+		                                    "time",0.5f,"loopType",iTween.LoopType.pingPong));
+	}
+}
