@@ -820,23 +820,23 @@ public class Drag : MonoBehaviour
 			if(Application.loadedLevel == 2){
 			   if (gameObject.transform.name == "Cutters" && GameManager.Instance.treeP1 == false) {
 					GameObject.Find("Cutters").GetComponent<tk2dSprite>().SortingOrder = 10;
-			iTween.Stop(GameObject.Find("Cutters"));
-				// Only the Cutters' own tween is stopped. The arrow returns to the tool for the
-				// next attempt.
+			iTween.Stop(GameObject.Find("Blade"));
+				// The blade's spin from the press is stopped. The arrow returns to the tool for
+				// the next attempt.
 				GameObject.Find("WoodPiece").GetComponent<Pieces>().downArrow(-3.547102f,1.259103f);
 			gameObject.transform.localPosition = obj;
 			}
 			
 		   if (gameObject.transform.name == "Cutters" && GameManager.Instance.treeP1 == true && GameManager.Instance.treeP2 == false) {
 					GameObject.Find("Cutters").GetComponent<tk2dSprite>().SortingOrder = 10;
-			iTween.Stop(GameObject.Find("Cutters"));
+			iTween.Stop(GameObject.Find("Blade"));
 				GameObject.Find("WoodPiece").GetComponent<Pieces>().downArrow(-3.547102f,1.259103f);
 			gameObject.transform.localPosition = obj;
 			}
 			
 		   if (gameObject.transform.name == "Cutters" && GameManager.Instance.treeP1 == true && GameManager.Instance.treeP2 == true && GameManager.Instance.treeP3 == false) {
 					GameObject.Find("Cutters").GetComponent<tk2dSprite>().SortingOrder = 10;
-			iTween.Stop(GameObject.Find("Cutters"));
+			iTween.Stop(GameObject.Find("Blade"));
 				GameObject.Find("WoodPiece").GetComponent<Pieces>().downArrow(-3.547102f,1.259103f);
 			gameObject.transform.localPosition = obj;
 			}
