@@ -107,9 +107,9 @@ public class iTween : MonoBehaviour
 		switch (ease)
 		{
 			case EaseType.easeOutSine:
-				return Mathf.Sin(t * Mathf.PI / 2);
+				return (float)Math.Sin(t * Math.PI / 2);
 			case EaseType.easeOutElastic:
-				return t <= 0 || t >= 1 ? t : Mathf.Pow(2, -10 * t) * Mathf.Sin((t * 10 - 0.75f) * 2 * Mathf.PI / 3) + 1;
+				return t <= 0 || t >= 1 ? t : (float)(Math.Pow(2, -10 * t) * Math.Sin((t * 10 - 0.75) * 2 * Math.PI / 3) + 1);
 			case EaseType.easeOutBounce:
 				if (t < 1 / 2.75f) return 7.5625f * t * t;
 				if (t < 2 / 2.75f) { t -= 1.5f / 2.75f; return 7.5625f * t * t + 0.75f; }
