@@ -36,9 +36,9 @@ public class SlideEffect : MonoBehaviour {
 		Destroy(this.gameObject.GetComponent<SlideEffect>());
 	}
 	/// <summary>
-	/// This static callback marks the slide finished.
+	/// The rotation's oncomplete callback marks the slide finished.
 	/// </summary>
-	public static void rotateDone()
+	public void rotateDone()
 	{
 		isSlideEffectDone = true;
 	}
