@@ -15,7 +15,7 @@ public class Drag : MonoBehaviour
     /// Start position used as the return point. Every release that does not snap writes it back to
     /// localPosition, so it must be taken in the same (local) space it is restored in.
     /// </summary>
-    public Vector3 obj;
+    public Vector3 startPosition;
 
     
 	// Use this for initialization
@@ -23,7 +23,7 @@ public class Drag : MonoBehaviour
     {
         // Captured once at Start. Moving the object in the editor or from script after Start does
         // not change where a missed drop returns to.
-        obj = transform.localPosition;
+        startPosition = transform.localPosition;
 	}
 
     /// <summary>
@@ -792,7 +792,7 @@ public class Drag : MonoBehaviour
 			// The arrow goes back to pointing at the cutter's resting spot, so the hint leads from
 			// tool to tree again.
 			GameObject.Find("CuttingTree").GetComponent <Cutting> ().downArrow(-3.39f, 0.87f);
-			gameObject.transform.localPosition = obj;
+			gameObject.transform.localPosition = startPosition;
 							
 			 }
 			
@@ -802,7 +802,7 @@ public class Drag : MonoBehaviour
 			GameObject.Find("Cutter").transform.localRotation = Quaternion.Euler(0,0,0);
 			GameObject.Find("Cutter").GetComponent<AudioSource>().Stop();
 			GameObject.Find("CuttingTree").GetComponent <Cutting> ().downArrow(0.3035141f, 0.1649588f);
-			gameObject.transform.localPosition = obj;
+			gameObject.transform.localPosition = startPosition;
 
 			}
 			
@@ -812,7 +812,7 @@ public class Drag : MonoBehaviour
 			GameObject.Find("Cutter").transform.localRotation = Quaternion.Euler(0,0,0);
 			GameObject.Find("Cutter").GetComponent<AudioSource>().Stop();
 			GameObject.Find("CuttingTree").GetComponent <Cutting> ().downArrow(1.837644f, 1.213762f);
-			gameObject.transform.localPosition = obj;
+			gameObject.transform.localPosition = startPosition;
 			
 			}
 			}
@@ -824,21 +824,21 @@ public class Drag : MonoBehaviour
 				// The blade's spin from the press is stopped. The arrow returns to the tool for
 				// the next attempt.
 				GameObject.Find("WoodPiece").GetComponent<Pieces>().downArrow(-3.547102f,1.259103f);
-			gameObject.transform.localPosition = obj;
+			gameObject.transform.localPosition = startPosition;
 			}
 			
 		   if (gameObject.transform.name == "Cutters" && GameManager.Instance.treeP1 == true && GameManager.Instance.treeP2 == false) {
 					GameObject.Find("Cutters").GetComponent<tk2dSprite>().SortingOrder = 10;
 			iTween.Stop(GameObject.Find("Blade"));
 				GameObject.Find("WoodPiece").GetComponent<Pieces>().downArrow(-3.547102f,1.259103f);
-			gameObject.transform.localPosition = obj;
+			gameObject.transform.localPosition = startPosition;
 			}
 			
 		   if (gameObject.transform.name == "Cutters" && GameManager.Instance.treeP1 == true && GameManager.Instance.treeP2 == true && GameManager.Instance.treeP3 == false) {
 					GameObject.Find("Cutters").GetComponent<tk2dSprite>().SortingOrder = 10;
 			iTween.Stop(GameObject.Find("Blade"));
 				GameObject.Find("WoodPiece").GetComponent<Pieces>().downArrow(-3.547102f,1.259103f);
-			gameObject.transform.localPosition = obj;
+			gameObject.transform.localPosition = startPosition;
 			}
 			}
 			
@@ -847,7 +847,7 @@ public class Drag : MonoBehaviour
 						 {
 							 // Missed pieces go back to their start, return to order 10 and hide
 							 // their outline again with alpha 0.
-							 gameObject.transform.localPosition = obj;
+							 gameObject.transform.localPosition = startPosition;
 		GameObject.Find("LeftWallSet").GetComponent<tk2dSprite>().SortingOrder = 10;
 		GameObject.Find("LeftUp").GetComponent<tk2dSprite>().SortingOrder = 11;
 		     GameObject.Find("LeftWall").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 0);
@@ -857,47 +857,47 @@ public class Drag : MonoBehaviour
 		// its step has no Drag and never reaches here.
 		if (gameObject.transform.name == "Saw" && GameManager.Instance.item1 == false) {
 						GameObject.Find("GamePlay").GetComponent<GamePlay>().downArrow(-3.43f, 1.83f);
-						 gameObject.transform.localPosition = obj;
+						 gameObject.transform.localPosition = startPosition;
 			}
 			
 				 if(gameObject.transform.name == "BackWallSet") 
 						 {
-							 gameObject.transform.localPosition = obj;
+							 gameObject.transform.localPosition = startPosition;
 							 GameObject.Find("BackWallSet").GetComponent<tk2dSprite>().SortingOrder = 10;
 							 GameObject.Find("BackWall").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 0);
 						 }
 				 
 				              if(gameObject.transform.name == "RightWallSet") 
 						 {
-							 gameObject.transform.localPosition = obj;
+							 gameObject.transform.localPosition = startPosition;
 							 GameObject.Find("RightWallSet").GetComponent<tk2dSprite>().SortingOrder = 10;
 							  GameObject.Find("RightWall").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 0);
 						 }
 				 
 				 if(gameObject.transform.name == "BackWallTopSet") 
 						 {
-							 gameObject.transform.localPosition = obj;
+							 gameObject.transform.localPosition = startPosition;
 							 GameObject.Find("BackWallTopSet").GetComponent<tk2dSprite>().SortingOrder = 10;
 							  GameObject.Find("BackWallTop").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 0);
 						 }
 				 
 				  if(gameObject.transform.name == "WallRoofSet") 
 						 {
-							gameObject.transform.localPosition = obj;
+							gameObject.transform.localPosition = startPosition;
 							GameObject.Find("WallRoofSet").GetComponent<tk2dSprite>().SortingOrder = 10;
 							 GameObject.Find("WallRoof").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 0);
 						 }
 				 
 				  if(gameObject.transform.name == "Wall2RoofSet") 
 						 {
-							gameObject.transform.localPosition = obj;
+							gameObject.transform.localPosition = startPosition;
 							GameObject.Find("Wall2RoofSet").GetComponent<tk2dSprite>().SortingOrder = 10;
 							 GameObject.Find("Wall2Roof").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 0);
 						 }
 				 
 				  if(gameObject.transform.name == "FrontWallSet") 
 						 {
-							gameObject.transform.localPosition = obj;
+							gameObject.transform.localPosition = startPosition;
 							GameObject.Find("FrontWallSet").GetComponent<tk2dSprite>().SortingOrder = 10;
 							 GameObject.Find("FrontWall").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 0);
 						 }
@@ -905,73 +905,73 @@ public class Drag : MonoBehaviour
 			
 							if (gameObject.transform.name == "Hammer" && GameManager.Instance.item1 == true && GameManager.Instance.item2 == false) {
 						GameObject.Find("GamePlay").GetComponent<GamePlay>().downArrow(-3.546f,2.558f);
-						 gameObject.transform.localPosition = obj;
+						 gameObject.transform.localPosition = startPosition;
 			}
 			
 			       if (gameObject.transform.name == "Saw" && GameManager.Instance.item1 == true && GameManager.Instance.item2 == true && GameManager.Instance.item3 == false) {
 						GameObject.Find("GamePlay").GetComponent<GamePlay>().downArrow(-3.43f, 1.83f);
-						 gameObject.transform.localPosition = obj;
+						 gameObject.transform.localPosition = startPosition;
 			}
 			
 			
 				 if(gameObject.transform.name == "FrontTopSet") 
 						 {
-							gameObject.transform.localPosition = obj;
+							gameObject.transform.localPosition = startPosition;
 							GameObject.Find("FrontTopSet").GetComponent<tk2dSprite>().SortingOrder = 10;
 							 GameObject.Find("FrontTop").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 0);
 						 }
 				 
 				    if(gameObject.transform.name == "FrontRoofSet") 
 						 {
-							gameObject.transform.localPosition = obj;
+							gameObject.transform.localPosition = startPosition;
 							GameObject.Find("FrontRoofSet").GetComponent<tk2dSprite>().SortingOrder = 10;
 							  GameObject.Find("FrontRoof").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 0);
 						 }
 				 					 if(gameObject.transform.name == "SideRoofSet") 
 						 {
-							gameObject.transform.localPosition = obj;
+							gameObject.transform.localPosition = startPosition;
 							GameObject.Find("SideRoofSet").GetComponent<tk2dSprite>().SortingOrder = 10;
 							  GameObject.Find("SideRoof").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 0);
 						 }
 				 
 						 if(gameObject.transform.name == "WindowSet") 
 						 {
-							gameObject.transform.localPosition = obj;
+							gameObject.transform.localPosition = startPosition;
 							GameObject.Find("WindowSet").GetComponent<tk2dSprite>().SortingOrder = 10;
 							 GameObject.Find("Window").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 0);
 						 }
 				 
 				 if(gameObject.transform.name == "SideWindowSet") 
 						 {
-							gameObject.transform.localPosition = obj;
+							gameObject.transform.localPosition = startPosition;
 							GameObject.Find("SideWindowSet").GetComponent<tk2dSprite>().SortingOrder = 10;
 							 GameObject.Find("SideWindow").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 0);
 						 }
 				 
 				  if(gameObject.transform.name == "DoorSet") 
 						 {
-							gameObject.transform.localPosition = obj;
+							gameObject.transform.localPosition = startPosition;
 							GameObject.Find("DoorSet").GetComponent<tk2dSprite>().SortingOrder = 10;
 							 GameObject.Find("Door").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 0);
 						 }
 				 
 				      if(gameObject.transform.name == "Border1Set") 
 						 {
-							gameObject.transform.localPosition = obj;
+							gameObject.transform.localPosition = startPosition;
 							GameObject.Find("Border1Set").GetComponent<tk2dSprite>().SortingOrder = 10;
 							 GameObject.Find("Border1").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 0);
 						 }
 				 
 				      if(gameObject.transform.name == "Border2Set") 
 						 {
-							gameObject.transform.localPosition = obj;
+							gameObject.transform.localPosition = startPosition;
 							GameObject.Find("Border2Set").GetComponent<tk2dSprite>().SortingOrder = 10;
 							 GameObject.Find("Border2").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 0);
 						 }
 				 
 				      if(gameObject.transform.name == "Border3Set") 
 						 {
-							gameObject.transform.localPosition = obj;
+							gameObject.transform.localPosition = startPosition;
 							GameObject.Find("Border3Set").GetComponent<tk2dSprite>().SortingOrder = 10;
 							 GameObject.Find("Border3").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 0);
 						 } 
