@@ -1,14 +1,14 @@
 using UnityEngine;
 
 public class StoryBoard : MonoBehaviour {
-	public int ob;
+	public int tyreSpeedFactor;
 	// Use this for initialization
 	void Start () {
 		// Speed below is in degrees a second: 400 × 20 over one 1/60 s frame, about 133.
-		ob = 20;
+		tyreSpeedFactor = 20;
 		for (int i = 1; i <= 4; i++) {
 			Debug.Log ("Tyres");
-			iTween.RotateTo (GameObject.Find ("Tyre" + i), iTween.Hash ("z", -1080f, "loopType", iTween.LoopType.loop, "speed", 400f * ob / 60f, "easeType", iTween.EaseType.linear));
+			iTween.RotateTo (GameObject.Find ("Tyre" + i), iTween.Hash ("z", -1080f, "loopType", iTween.LoopType.loop, "speed", 400f * tyreSpeedFactor / 60f, "easeType", iTween.EaseType.linear));
 		}
 		// Tractor takes 8.5s while the camera finishes after 0.5s delay plus 6.5s, so the buttons
 		// arrive before the tractor stops.

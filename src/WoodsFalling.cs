@@ -6,14 +6,14 @@ using UnityEngine;
 /// </summary>
 public class WoodsFalling : MonoBehaviour {
 	
-	public int ob;
+	public int tyreSpeedFactor;
 	// Use this for initialization
 	void Start () {
-		ob = 20;
+		tyreSpeedFactor = 20;
 		for(var i = 1;i <= 4 ; i++){
 			Debug.Log("Tyres");
 			// The spin speed is in degrees a second: 400 × 20 over one 1/60 s frame, about 133.
-			iTween.RotateTo(GameObject.Find("Tyre"+i), iTween.Hash("z", -1080f, "loopType", iTween.LoopType.loop, "speed", 400f*ob/60f , "easeType", iTween.EaseType.linear));
+			iTween.RotateTo(GameObject.Find("Tyre"+i), iTween.Hash("z", -1080f, "loopType", iTween.LoopType.loop, "speed", 400f*tyreSpeedFactor/60f , "easeType", iTween.EaseType.linear));
 		}
 		iTween.MoveTo(GameObject.Find("Tractor"), iTween.Hash("x", 6.62f, "y",-0.64f, "time", 7f, "easetype", iTween.EaseType.linear));
 		// The camera tween triggers tyreS, not the tractor's. It ends at 0.5 + 6.5 = 7 s, the same
@@ -44,7 +44,7 @@ public class WoodsFalling : MonoBehaviour {
 		for (var i = 1; i <= 4; i++) {
 			Debug.Log ("Tyres");
 			// 45 × 20 is 900 over 60, slower than the 8000 over 60 used in Start.
-			iTween.RotateTo (GameObject.Find ("Tyre" + i), iTween.Hash ("z", -1080f, "loopType", iTween.LoopType.loop, "speed", 45f * ob / 60f, "easeType", iTween.EaseType.linear));
+			iTween.RotateTo (GameObject.Find ("Tyre" + i), iTween.Hash ("z", -1080f, "loopType", iTween.LoopType.loop, "speed", 45f * tyreSpeedFactor / 60f, "easeType", iTween.EaseType.linear));
 		}
 		iTween.MoveTo(GameObject.Find("Tractor"), iTween.Hash("x", 7.82f, "y",-0.64f, "time", 7f, "islocal", true, "easetype", iTween.EaseType.linear,"oncomplete","standSt","oncompletetarget",gameObject));
 		iTween.RotateTo (GameObject.Find ("Woods"), iTween.Hash ("z", 22.84f, "time", 7f, "islocal", true, "easetype", iTween.EaseType.linear));
@@ -54,7 +54,7 @@ public class WoodsFalling : MonoBehaviour {
 	{
 		for (var i = 1; i <= 4; i++) {
 			Debug.Log ("Tyres");
-			iTween.RotateTo (GameObject.Find ("Tyre" + i), iTween.Hash ("z", -1080f, "loopType", iTween.LoopType.loop, "speed", 120f * ob / 60f, "easeType", iTween.EaseType.linear));
+			iTween.RotateTo (GameObject.Find ("Tyre" + i), iTween.Hash ("z", -1080f, "loopType", iTween.LoopType.loop, "speed", 120f * tyreSpeedFactor / 60f, "easeType", iTween.EaseType.linear));
 		}
 		iTween.MoveTo(GameObject.Find("Tractor"), iTween.Hash("x", 12.11f, "y",-0.64f, "time", 6f, "islocal", true, "easetype", iTween.EaseType.linear));
 		iTween.RotateTo(GameObject.Find("Stand"), iTween.Hash("z", 0f, "time", 4f, "islocal", true, "easetype", iTween.EaseType.linear ));
