@@ -25,7 +25,6 @@ public class GameManager
 		}
 	}
 
-	//ADDING DECORATIONS
 	public bool tree1;
 	public bool tree2;
 	public bool tree3;
@@ -40,7 +39,6 @@ public class GameManager
 	public bool deco3;
 	public bool deco4;
 	public bool  allDeco;
-	//ADDING DECORATIONS
 	public bool b_ExitDialogEnable = false;
 
 	public bool isCarrotEnabled = false;
