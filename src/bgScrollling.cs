@@ -21,8 +21,7 @@ public class bgScrollling : MonoBehaviour {
 		// The offset wraps into [0,1); at speed 0.1 it reads 0.5 after 5 s.
 		float offset = Mathf.Repeat (Time.time * speed, 1);
 		Debug.Log ("X1 :"+offset);
-		Vector2 v = new Vector2 (offset, 0);
-		GetComponent<Renderer> ().sharedMaterial.SetTextureOffset ("_MainTex", v);  
+		GetComponent<Renderer> ().sharedMaterial.SetTextureOffset ("_MainTex", new Vector2 (offset, 0));  
 	}
 
 	void OnDisable() {
